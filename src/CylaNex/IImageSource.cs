@@ -1,0 +1,10 @@
+using System.Drawing;
+using System.Xml.Serialization;
+
+namespace CylaNex
+{
+    interface IImageSource
+    {
+        Image GetImage();
+    }
+}
