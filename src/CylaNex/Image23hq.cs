@@ -97,7 +97,7 @@ namespace CylaNex
             
             Photos photos = PhotosSearch(opt);
             Random rnd = new Random();
-            opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)));
+            opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)) + 1);
 
             photos = PhotosSearch(opt);
             photos.PhotoCollection[0].CurrentService = CurrentService;

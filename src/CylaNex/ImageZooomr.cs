@@ -5,7 +5,7 @@ using System.Drawing;
 
 namespace CylaNex
 {
-    class ImageZooomr : Flickr, IImageSource
+    public class ImageZooomr : Flickr, IImageSource
     {
         public ImageZooomr()
         {
@@ -42,7 +42,7 @@ namespace CylaNex
 
             Photos photos = PhotosSearch(opt);
             Random rnd = new Random();
-            opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)));
+            opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)) + 1);
 
             photos = PhotosSearch(opt);
             photos.PhotoCollection[0].CurrentService = CurrentService;
