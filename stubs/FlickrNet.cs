@@ -1,6 +1,5 @@
 // Stand-in for the FlickrNet library, with only what CylaNex calls: Flickr, 23hq and Zooomr
 // answer from the folders flickr/, 23hq/ and zooomr/ of PHOTO_SERVICES (see PhotoServices.cs).
-using System;
 using System.Collections.Generic;
 using System.IO;
 

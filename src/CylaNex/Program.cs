@@ -48,6 +48,7 @@ namespace CylaNex
                     }
                 }
 
+                // ImageZooomr throws where the other sources give null: either way no picture came.
                 Image image = null;
                 try
                 {
