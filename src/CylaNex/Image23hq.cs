@@ -11,7 +11,7 @@ namespace CylaNex
         {
             CurrentService = SupportedService.TwentyThreeHQ;
             this.ApiKey = CylaNex.Properties.Settings.Default.APIKey23hq;
-            this.ApiSecret = CylaNex.Properties.Settings.Default.SecretKeyFlickr;
+            this.ApiSecret = CylaNex.Properties.Settings.Default.SecretKey23hq;
         }
 
         public Image GetImage()
@@ -100,6 +100,10 @@ namespace CylaNex
             opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)) + 1);
 
             photos = PhotosSearch(opt);
+            if (photos.PhotoCollection.Length == 0)
+            {
+                return null;
+            }
             photos.PhotoCollection[0].CurrentService = CurrentService;
 
             return photos.PhotoCollection[0].LargeUrl;

@@ -136,6 +136,10 @@ namespace CylaNex
             opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)) + 1);
 
             photos = PhotosSearch(opt);
+            if (photos.PhotoCollection.Length == 0)
+            {
+                return null;
+            }
 
             return photos.PhotoCollection[0].LargeUrl;
 

@@ -47,6 +47,7 @@ namespace CylaNex
             StringBuilder builder = new StringBuilder(500000);
             XmlWriter writer = XmlWriter.Create(builder);
             localImages.WriteXml(writer);
+            writer.Close();
             Properties.Settings.Default.DataBase = builder.ToString();
         }
         public void Load()

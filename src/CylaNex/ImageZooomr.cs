@@ -16,6 +16,10 @@ namespace CylaNex
         public Image GetImage()
         {
             string url = GetURL();
+            if (String.IsNullOrEmpty(url))
+            {
+                return null;
+            }
             Image img = Image.FromStream(DownloadPicture(url));
             return img;
         }
@@ -45,6 +49,10 @@ namespace CylaNex
             opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)) + 1);
 
             photos = PhotosSearch(opt);
+            if (photos.PhotoCollection.Length == 0)
+            {
+                return null;
+            }
             photos.PhotoCollection[0].CurrentService = CurrentService;
 
             return photos.PhotoCollection[0].LargeUrl;

@@ -48,7 +48,7 @@ namespace CylaNex
                     }
                 }
 
-                // ImageZooomr throws where the other sources give null: either way no picture came.
+                // ImageZooomr throws where its download fails; the other sources give null. Either way no picture came.
                 Image image = null;
                 try
                 {

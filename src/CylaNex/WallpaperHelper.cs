@@ -24,6 +24,7 @@ namespace CylaNex
             //В бмп загрузить
             System.Drawing.Image img = System.Drawing.Image.FromFile(FileName);
             img.Save(PathToTmpImageFile, System.Drawing.Imaging.ImageFormat.Bmp);
+            img.Dispose();
             img = null;
             
             ChangeWallpaperBmp(PathToTmpImageFile);
@@ -42,6 +43,7 @@ namespace CylaNex
             //В бмп загрузить
             System.Drawing.Image i = System.Drawing.Image.FromStream(img);
             i.Save(PathToTmpImageFile, System.Drawing.Imaging.ImageFormat.Bmp);
+            i.Dispose();
             i = null;
             
             ChangeWallpaperBmp(PathToTmpImageFile);

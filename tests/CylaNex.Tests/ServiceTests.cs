@@ -20,14 +20,17 @@ namespace CylaNex.Tests
             Assert.Equal(new int[] { 30, 40 }, Pictures.Widths(source));
         }
 
-        [Fact]
-        public void FlickrGivesNoPictureForATagThatNoneHas()
+        [Theory]
+        [InlineData(typeof(ImageFlickr), "flickr")]
+        [InlineData(typeof(Image23hq), "23hq")]
+        [InlineData(typeof(ImageZooomr), "zooomr")]
+        public void FlickrServicesGiveNoPictureForATagThatNoneHas(Type type, string folder)
         {
-            Pictures.Draw("flickr", "sunset-beach.png", 30);
-            ImageFlickr flickr = new ImageFlickr();
-            flickr.Tags = "mountain";
+            Pictures.Draw(folder, "sunset-beach.png", 30);
+            IImageSource source = (IImageSource)Activator.CreateInstance(type);
+            type.GetProperty("Tags").SetValue(source, "mountain");
 
-            Assert.Null(flickr.GetImage());
+            Assert.Null(source.GetImage());
         }
 
         [Fact]

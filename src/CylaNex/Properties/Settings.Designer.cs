@@ -39,6 +39,14 @@ namespace CylaNex.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string SecretKey23hq {
+            get {
+                return ((string)(this["SecretKey23hq"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string APIKeyRiya {
             get {
                 return ((string)(this["APIKeyRiya"]));
