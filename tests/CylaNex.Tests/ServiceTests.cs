@@ -9,7 +9,7 @@ namespace CylaNex.Tests
         [InlineData(typeof(ImageFlickr), "flickr")]
         [InlineData(typeof(Image23hq), "23hq")]
         [InlineData(typeof(ImageZooomr), "zooomr")]
-        public void FlickrServicesGivePicturesWithAllTheTags(Type type, string folder)
+        public void FlickrServicesGivePicturesWithAllTheTagsAndNoneForATagThatNoneHas(Type type, string folder)
         {
             Pictures.Draw(folder, "sunset-beach.png", 30);
             Pictures.Draw(folder, "Sunset_sea.png", 40);
@@ -18,18 +18,8 @@ namespace CylaNex.Tests
             type.GetProperty("Tags").SetValue(source, "sunset");
 
             Assert.Equal(new int[] { 30, 40 }, Pictures.Widths(source));
-        }
 
-        [Theory]
-        [InlineData(typeof(ImageFlickr), "flickr")]
-        [InlineData(typeof(Image23hq), "23hq")]
-        [InlineData(typeof(ImageZooomr), "zooomr")]
-        public void FlickrServicesGiveNoPictureForATagThatNoneHas(Type type, string folder)
-        {
-            Pictures.Draw(folder, "sunset-beach.png", 30);
-            IImageSource source = (IImageSource)Activator.CreateInstance(type);
             type.GetProperty("Tags").SetValue(source, "mountain");
-
             Assert.Null(source.GetImage());
         }
 
