@@ -97,7 +97,7 @@ namespace CylaNex
             
             Photos photos = PhotosSearch(opt);
             Random rnd = new Random();
-            opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)) + 1);
+            opt.Page = rnd.Next(1, Convert.ToInt32(photos.TotalPages) + 1);
 
             photos = PhotosSearch(opt);
             if (photos.PhotoCollection.Length == 0)

@@ -133,7 +133,7 @@ namespace CylaNex
             opt.Accuracy = GeoAccuracy.None;
             Photos photos = PhotosSearch(opt);
             Random rnd = new Random();
-            opt.Page = rnd.Next(1, Convert.ToInt32((photos.TotalPages)) + 1);
+            opt.Page = rnd.Next(1, Convert.ToInt32(photos.TotalPages) + 1);
 
             photos = PhotosSearch(opt);
             if (photos.PhotoCollection.Length == 0)

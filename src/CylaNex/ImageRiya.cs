@@ -171,7 +171,7 @@ namespace CylaNex
                 return null;
             }
 
-            opt.Page = rnd.Next(1, Convert.ToInt32((photos[k].TotalPhotos / opt.PerPage)) + 1);
+            opt.Page = rnd.Next(1, Convert.ToInt32(photos[k].TotalPhotos / opt.PerPage) + 1);
 
             Photos photosSelected = null;
             switch (k)
