@@ -23,8 +23,7 @@ namespace CylaNex
                 {
                     return null;
                 }
-                Image img = Image.FromStream(DownloadToStream(url));
-                return img;
+                return Image.FromStream(DownloadToStream(url));
             }
             catch (Exception)
             {

@@ -122,8 +122,7 @@ namespace CylaNex
                 {
                     return null;
                 }
-                Image img = Image.FromStream(DownloadPicture(url));
-                return img;
+                return Image.FromStream(DownloadPicture(url));
             }
             catch (Exception)
             {
