@@ -162,9 +162,9 @@ namespace CylaNex
             }
             Random rnd = new Random();
             int i = rnd.Next(4);
-            bool flag = true;
+            bool firstStep = true;
             int k = 0;
-            for (k = i; (flag || k != i) && (photos[k] == null || (Convert.ToInt32(photos[k].TotalPhotos / opt.PerPage) == 0)); flag = false, k = ++k % 4) ;
+            for (k = i; (firstStep || k != i) && (photos[k] == null || (Convert.ToInt32(photos[k].TotalPhotos / opt.PerPage) == 0)); firstStep = false, k = ++k % 4) ;
             if (k == i && Convert.ToInt32(photos[k].TotalPhotos / opt.PerPage) == 0)
             {
                 return null;
