@@ -38,13 +38,13 @@ namespace CylaNex
             ChangeWallpaperBmp(PathToTmpImageFile);
         }
 
-        public static void ChangeWallpaper(System.IO.Stream img)
+        public static void ChangeWallpaper(System.IO.Stream stream)
         {
             //В бмп загрузить
-            System.Drawing.Image i = System.Drawing.Image.FromStream(img);
-            i.Save(PathToTmpImageFile, System.Drawing.Imaging.ImageFormat.Bmp);
-            i.Dispose();
-            i = null;
+            System.Drawing.Image img = System.Drawing.Image.FromStream(stream);
+            img.Save(PathToTmpImageFile, System.Drawing.Imaging.ImageFormat.Bmp);
+            img.Dispose();
+            img = null;
             
             ChangeWallpaperBmp(PathToTmpImageFile);
         }
