@@ -56,7 +56,7 @@ namespace CylaNex
             {
                 String dataBase = Properties.Settings.Default.DataBase;
                 StringReader reader = new StringReader(dataBase);
-                XmlReader r = XmlTextReader.Create(reader);
+                XmlReader r = XmlReader.Create(reader);
                 
                 localImages.ReadXml(r);
              }
